@@ -606,7 +606,7 @@ public class CreatSpike : MonoBehaviour {
 			{	
 				if(Bird.GetComponent<BirdScript>().LeftCollided==true)
 				{
-					RandomeRight = Random.Range(0,50);
+					RandomeRight = Random.Range(0,70);
 					if(RandomeRight > 0 && RandomeRight < 10)
 					{
 						RightPosition = RightPosition1;

@@ -22,7 +22,7 @@ public class BirdScript : MonoBehaviour {
 			LeftCollided = true;
 		}
 
-		if (other.gameObject.name =="RightWall" || other.gameObject.name =="MtotRight") {
+		if (other.gameObject.name =="RightWall" || other.gameObject.name =="MotoRight") {
 			
 			print ("RightCollision");
 			LeftCollided = false;
