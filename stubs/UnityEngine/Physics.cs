@@ -111,7 +111,7 @@ namespace UnityEngine {
 	}
 
 	public class Camera {
-		public const float pixelsPerUnit = 32;
+		const float pixelsPerUnit = 32;
 
 		public static Camera main { get; } = new Camera ();
 

@@ -6,7 +6,7 @@ namespace UnityEngine {
 
 	//The Unity player's part that the scripts never see: the scenes, the frames and the taps fed to them
 	public static class Player {
-		public const float frameTime = 0.02f;
+		internal const float frameTime = 0.02f;
 		public static readonly Dictionary<string, Action> levels = new Dictionary<string, Action> ();
 		public static readonly List<GameObject> objects = new List<GameObject> ();
 		public static string level;
