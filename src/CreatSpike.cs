@@ -305,33 +305,33 @@ public class CreatSpike : MonoBehaviour {
 					RandomeLeft = Random.Range(0,60);		
 					if(RandomeLeft > 0 && RandomeLeft < 10)
 					{
-						MotoLeft1.transform.position = new Vector2(-5.5f,3.1f);
+						MotoLeft1.transform.position = MotoLeftPosition1;
 						MotoLeft1.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeLeft > 10 && RandomeLeft < 20 )
 					{
-						MotoLeft2.transform.position = new Vector2(-5.5f,1.93f);
+						MotoLeft2.transform.position = MotoLeftPosition2;
 						MotoLeft2.GetComponent<Animator>().SetBool("Added",true);
 
 					}
 					else if(RandomeLeft > 20 && RandomeLeft < 30)
 					{
-						MotoLeft3.transform.position = new Vector2(-5.5f,0.66f);
+						MotoLeft3.transform.position = MotoLeftPosition3;
 						MotoLeft3.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeLeft > 30 && RandomeLeft < 40)
 					{
-						MotoLeft4.transform.position = new Vector2(-5.5f,-0.56f);
+						MotoLeft4.transform.position = MotoLeftPosition4;
 						MotoLeft4.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeLeft > 40 && RandomeLeft < 50)
 					{
-						MotoLeft5.transform.position = new Vector2(-5.5f,-1.81f);
+						MotoLeft5.transform.position = MotoLeftPosition5;
 						MotoLeft5.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeLeft > 50 && RandomeLeft < 60)
 					{
-						MotoLeft6.transform.position = new Vector2(-5.5f,-2.95f);
+						MotoLeft6.transform.position = MotoLeftPosition6;
 						MotoLeft6.GetComponent<Animator>().SetBool("Added",true);
 					}	
 					LeftSelected = true;
@@ -370,32 +370,32 @@ public class CreatSpike : MonoBehaviour {
 					RandomeRight = Random.Range(0,60);
 					if(RandomeRight > 0 && RandomeRight < 10)
 					{
-						MotoRight1.transform.position = new Vector2(5.5f, 3.2f);
+						MotoRight1.transform.position = MotoRightPosition1;
 						MotoRight1.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeRight > 10 && RandomeRight < 20 )
 					{
-						MotoRight2.transform.position =new Vector2(5.5f, 1.9f);
+						MotoRight2.transform.position = MotoRightPosition2;
 						MotoRight2.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeRight > 20 && RandomeRight < 30)
 					{
-						MotoRight3.transform.position = new Vector2(5.5f, 0.51f);
+						MotoRight3.transform.position = MotoRightPosition3;
 						MotoRight3.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeRight > 30 && RandomeRight < 40 )
 					{
-						MotoRight4.transform.position = new Vector2(5.5f, -0.9f);
+						MotoRight4.transform.position = MotoRightPosition4;
 						MotoRight4.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeRight > 40 && RandomeRight < 50)
 					{
-						MotoRight5.transform.position = new Vector2(5.5f, -2.14f);
+						MotoRight5.transform.position = MotoRightPosition5;
 						MotoRight5.GetComponent<Animator>().SetBool("Added",true);
 					}
 					else if(RandomeRight > 50 && RandomeRight < 60)
 					{
-						MotoRight6.transform.position = new Vector2(5.5f, -3.17f);
+						MotoRight6.transform.position = MotoRightPosition6;
 						MotoRight6.GetComponent<Animator>().SetBool("Added",true);
 					}	
 					RightSelected = true;
