@@ -14,10 +14,10 @@ public class BottomWallScript : MonoBehaviour {
 			if (!MyBird.GetComponent<Animator> ().GetBool ("Dead")) {
 
 						// Get the bird object's position
-				Vector3 Temp = MyBird.transform.position;
+				Vector3 MyBirdPos = MyBird.transform.position;
 
 						// If it has smashed into the bottom-right corner...
-				if (Temp.x >= 0) {
+				if (MyBirdPos.x >= 0) {
 
 							// JUMP
 					MyBird.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-850, 850));
